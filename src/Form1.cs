@@ -555,6 +555,9 @@ namespace makePCB
                     else
                     {
                         refJob.RemoveRange(refJob.Count - 2, 2);
+                        // The marker's value is out of int's range once divided by kBase, and
+                        // converting it is platform-dependent (0 on ARM64), so it is set here.
+                        refJob[refJob.Count - 2] = refJob[refJob.Count - 1] = kMinInt;
                         i -= 2;
                     }
                 }
@@ -1103,11 +1106,11 @@ namespace makePCB
             Exception myError;
             double k45;
             int[] posGet = new int[3];
-            gExportSetting = new Form7();
             myError = setSerial(gSerial);
 
             if (myError == null)
             {
+                gExportSetting = new Form7();
                 moveORG(gPos, 120);
 
                 string[] wkfi = gAcsFile.Split(',');
@@ -1159,6 +1162,11 @@ namespace makePCB
                     posGet = gExportSetting.setNowPos;
                     moveORG(posGet, 110);
                     pictureBox1.Invalidate();
+                }
+                else
+                {
+                    gExportSetting = null;
+                    activeMenu(2);
                 }
             }
             else

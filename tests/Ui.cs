@@ -92,11 +92,13 @@ namespace makePCB.Tests
             });
         }
 
-        /// <summary>Types a path into the file dialog once it shows, and presses Open (or Save).</summary>
-        public static void PickFile(FileDialog dialog, string path)
+        /// <summary>Picks the file type (1 first), types a path into the file dialog once it shows,
+        /// and presses Open (or Save).</summary>
+        public static void PickFile(FileDialog dialog, string path, int filterIndex = 1)
         {
             When(f => f == Get<Form>(dialog, "form"), f =>
             {
+                Get<ComboBox>(dialog, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
             });
