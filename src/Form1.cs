@@ -612,8 +612,9 @@ namespace makePCB
                         {
                             refJob.RemoveRange(i, 4);
                             // If a marker follows the dropped segment, it is removed too, so no
-                            // marker is left with nothing after it.
-                            if ((int)refJob[i] == kMinInt)
+                            // marker is left with nothing after it. The closing pair (two values,
+                            // last) stays: a CSV layer has no markers and may end on the frame.
+                            if ((int)refJob[i] == kMinInt && refJob.Count - i > 2)
                             {
                                 refJob.RemoveRange(i, 4);
                             }
