@@ -90,5 +90,22 @@ namespace makePCB.Tests
                 saved.Save();
             }
         }
+
+        [Fact]
+        public void AboutShowsTheProgramsNameAndVersion()
+        {
+            var form = Ui.StartMain();
+            string name = null, version = null;
+            Ui.When<Form3>(f =>
+            {
+                name = Ui.Get<Label>(f, "label1").Text;
+                version = Ui.Get<Label>(f, "label2").Text;
+                Ui.Get<Button>(f, "button1").PerformClick();
+            });
+            Ui.Click(form, "aboutToolStripMenuItem_Click");
+            Assert.Equal("makePCB", name);
+            Assert.Equal("ver " + Application.ProductVersion, version);
+            form.Close();
+        }
     }
 }
