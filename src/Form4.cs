@@ -66,8 +66,8 @@ namespace makePCB
                 slot[i].Size = new System.Drawing.Size(75, 23);
                 mark[i].Location = new System.Drawing.Point(93, 16 + i * 29);
                 mark[i].Size = new System.Drawing.Size(16, 16);
-                name[i].Location = new System.Drawing.Point(115, 17 + i * 29);
-                name[i].Size = new System.Drawing.Size(165, 12);
+                name[i].Location = new System.Drawing.Point(115, 16 + i * 29);
+                name[i].Size = new System.Drawing.Size(165, 16);
                 name[i].AutoEllipsis = true;
                 this.Controls.Add(slot[i]);
                 this.Controls.Add(mark[i]);
