@@ -980,6 +980,9 @@ namespace makePCB
                         }
                         else
                         {
+                            // Nothing runs: the layer is drawn whole again and not counted as output.
+                            gExpDsp = 0;
+                            gOutPut = tmpI;
                             MessageBox.Show(kErr.Message, "Error");
                         }
                     }

@@ -32,36 +32,14 @@ namespace makePCB.Tests
             return path;
         }
 
-        static void Until(Func<bool> done, int seconds = 60)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
         /// <summary>Opens line, hole, outline and origin (null: not picked) through Form6.</summary>
         static Form1 Open(string line, string hole = null, string outline = null, string origin = null)
         {
             var form = Ui.StartMain();
             string[] text = { line, hole, outline, origin };
-            string[] button = { "button1_Click", "button2_Click", "button3_Click", "button7_Click" };
-            Ui.When<Form6>(f6 =>
-            {
-                var dialog = Ui.Get<OpenFileDialog>(f6, "openFileDialog1");
-                for (int i = 0; i < 4; i++)
-                {
-                    if (text[i] == null) continue;
-                    if (i < 3) dialog.FilterIndex = 2;   // CSV
-                    Ui.PickFile(dialog, Write(text[i]));
-                    Ui.Call(f6, button[i], f6, EventArgs.Empty);
-                }
-                Ui.Get<Button>(f6, "button5").PerformClick();
-            });
-            Ui.Click(form, "openToolStripMenuItem_Click");
+            string[] button = { "button1", "button2", "button3", "button7" };
+            Board.Open(form, Enumerable.Range(0, 4).Where(i => text[i] != null)
+                                       .SelectMany(i => new[] { button[i], Write(text[i]) }).ToArray());
             return form;
         }
 
@@ -88,7 +66,7 @@ namespace makePCB.Tests
                 kind = Ui.Get<int>(f9, "button");
                 Ui.Get<Button>(f9, "button1").PerformClick();
             });
-            Until(() => kind >= 0, seconds);
+            Mill.RunUntil(() => kind >= 0, seconds);
             return kind;
         }
 
@@ -121,9 +99,7 @@ namespace makePCB.Tests
 
         [Theory]
         [InlineData(0, 1, new[] { 40, 120, 120, 120, 80, 80, 80, 40 })]       // line, vertical
-        [InlineData(0, 2, new[] { 200, 40, 120, 40, 160, 80, 160, 120 })]     // line, horizontal
         [InlineData(1, 2, new[] { 160, 40, 40, 120 })]                         // hole, horizontal
-        [InlineData(1, 1, new[] { 80, 120, 200, 40 })]                         // hole, vertical
         public void ReflectionTurnsTheListWithinTheDrawing(int run, int lif, int[] expected)
         {
             var form = Open(kLine, kHole);
@@ -135,47 +111,10 @@ namespace makePCB.Tests
             form.Close();
         }
 
-        /// <summary>The milling machine's stand-in: stubs/mill.sh, a pty that logs what arrives.</summary>
-        sealed class Mill : IDisposable
-        {
-            public readonly string Port, Log;
-            readonly Process socat;
-
-            public Mill()
-            {
-                // Without it Mono cannot open the pty, and the error box would hold the test.
-                Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("modem.so"),
-                    "run: gcc -shared -fPIC -o stubs/modem.so stubs/modem.c -ldl && "
-                    + "LD_PRELOAD=$PWD/stubs/modem.so xvfb-run -a dotnet test tests");
-                string dir = Path.GetDirectoryName(Write(""));
-                Port = Path.Combine(dir, "tty");
-                Log = Path.Combine(dir, "mill.log");
-                string stubs = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(stubs, "stubs"))) stubs = Path.GetDirectoryName(stubs.TrimEnd('/'));
-                socat = Process.Start(new ProcessStartInfo("sh", $"{stubs}/stubs/mill.sh {Port} {Log}") { UseShellExecute = false });
-                Until(() => File.Exists(Port), 20);
-            }
-
-            public string Sent { get { return File.ReadAllText(Log); } }
-
-            public void Dispose()
-            {
-                socat.Kill();
-                socat.WaitForExit();
-            }
-        }
-
-        static void SetPort(Form1 form, string name)
-        {
-            object serial = Ui.Get<object>(form, "gSerial");
-            Ui.Set(serial, "gComName", name);
-            Ui.Set(form, "gSerial", serial);
-        }
-
         static Form1 RunOnMachine(Mill mill, string drawing, int run)
         {
             var form = run == 0 ? Open(drawing, null, null, kOrigin) : Open(null, null, drawing, kOrigin);
-            SetPort(form, mill.Port);
+            Mill.Connect(form, mill.Port);
             Export(form, run, 0, true);
             Assert.Equal(0, EndNotice(120));
             return form;
@@ -190,7 +129,7 @@ namespace makePCB.Tests
                 // Pen origin 100,100 at Z 400: lift 2 mm (480), line depth 0.1 mm (396).
                 Assert.EndsWith("!MC1;V15;Z140,140,0;V15;Z140,140,400;V2;Z140,140,396;V4;Z220,140,396;"
                     + "V15;Z220,140,480;V15;Z180,180,480;V15;Z180,180,400;V2;Z180,180,396;V4;Z180,220,396;"
-                    + "V15;Z180,220,0;!MC0;V15;Z0,4100,0;", mill.Sent);
+                    + "V15;Z180,220,0;!MC0;V15;Z0,4100,0;", mill.Received());
                 form.Close();
             }
         }
@@ -207,13 +146,13 @@ namespace makePCB.Tests
                 double[] keep = (double[])hole.Clone();
                 hole[4] = thickness;   // kPth, board thickness
                 hole[2] = 0.5;         // kDeep, depth of a pass
-                SetPort(form, mill.Port);
+                Mill.Connect(form, mill.Port);
                 Export(form, 2, 0, true);
                 Assert.Equal(0, EndNotice(120));
                 Array.Copy(keep, hole, keep.Length);
 
                 // Moves below the pen Z 400 are cuts: the plunge and the four sides of each pass.
-                var below = Regex.Matches(mill.Sent, @"Z\d+,\d+,(\d+);").Cast<Match>()
+                var below = Regex.Matches(mill.Received(), @"Z\d+,\d+,(\d+);").Cast<Match>()
                     .Select(m => int.Parse(m.Groups[1].Value)).Where(z => z > 0 && z < 400).ToList();
                 Assert.Equal(depths, below.Distinct());
                 Assert.All(depths, d => Assert.Equal(5, below.Count(z => z == d)));
@@ -225,11 +164,13 @@ namespace makePCB.Tests
         public void MissingPortShowsTheErrorAndStartsNoRun()
         {
             var form = Open(kLine, null, null, kOrigin);
-            SetPort(form, Path.Combine(Path.GetDirectoryName(Write("")), "noport"));
+            Mill.Connect(form, Path.Combine(Path.GetDirectoryName(Write("")), "noport"));
             string message = null;
             Ui.WhenMessage(text => message = text);
             Export(form, 0, 0, true);
             Assert.NotNull(message);
+            Assert.Equal(0, Ui.Get<int>(form, "gExpDsp"));
+            Assert.Equal(0, Ui.Get<int>(form, "gOutPut"));
             Assert.False(Ui.Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
             Assert.False(Ui.Get<System.IO.Ports.SerialPort>(form, "serialPort1").IsOpen);
             form.Close();

@@ -19,6 +19,8 @@ namespace makePCB.Tests
 
         public Mill()
         {
+            // Without it Mono cannot open the pty, and the error box would hold the test.
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("modem.so"), "run the README's test command");
             string dir = Path.Combine(Path.GetTempPath(), "mill-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Port = Path.Combine(dir, "ttyMILL");
@@ -43,10 +45,10 @@ namespace makePCB.Tests
             Ui.Set(form, "gSerial", serial);
         }
 
-        /// <summary>Lets Form1's timer run until done() holds (at most 60 s).</summary>
-        public static void RunUntil(Func<bool> done)
+        /// <summary>Lets Form1's timer run until done() holds.</summary>
+        public static void RunUntil(Func<bool> done, int seconds = 60)
         {
-            var end = DateTime.Now.AddSeconds(60);
+            var end = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
@@ -58,6 +60,7 @@ namespace makePCB.Tests
         public void Dispose()
         {
             if (!socat.HasExited) socat.Kill();
+            socat.WaitForExit();
         }
     }
 }

@@ -104,7 +104,7 @@ namespace makePCB.Tests
             });
             Ui.Click(form, "aboutToolStripMenuItem_Click");
             Assert.Equal("makePCB", name);
-            Assert.Equal("ver " + Application.ProductVersion, version);
+            Assert.Equal("ver 1.0.0", version);
             form.Close();
         }
     }
