@@ -155,6 +155,14 @@ namespace makePCB
         }
 
         /// <summary>
+        /// The check mark of each slot: shown once the slot's file is picked in this dialog.
+        /// </summary>
+        protected PictureBox[] checkMarks
+        {
+            get { return new PictureBox[] { pictureBox1, pictureBox2, pictureBox3, pictureBox9 }; }
+        }
+
+        /// <summary>
         /// Shows the name of each slot beside its button.
         /// </summary>
         protected void selLump(string[] inNames)
@@ -180,11 +188,10 @@ namespace makePCB
         {
             get
             {
-                PictureBox[] mark = { pictureBox1, pictureBox2, pictureBox3, pictureBox9 };
                 string[] wk = new string[4];
                 for (int i = 0; i < 4; i++)
                 {
-                    wk[i] = (mark[i].Image != null) ? gAcsesFile[i] : "";
+                    wk[i] = (checkMarks[i].Image != null) ? gAcsesFile[i] : "";
                 }
                 return string.Join(",", wk);
             }

@@ -37,31 +37,31 @@ namespace makePCB
 
         public override void button1_Click(object sender, EventArgs e)
         {
-            savePCBfile(0, pictureBox1);
+            savePCBfile(0);
         }
 
         public override void button2_Click(object sender, EventArgs e)
         {
-            savePCBfile(1, pictureBox2);
+            savePCBfile(1);
         }
 
         public override void button3_Click(object sender, EventArgs e)
         {
-            savePCBfile(2, pictureBox3);
+            savePCBfile(2);
         }
 
         public override void button7_Click(object sender, EventArgs e)
         {
-            savePCBfile(3, pictureBox9);
+            savePCBfile(3);
         }
 
-        private void savePCBfile(int inSel, PictureBox inMark)
+        private void savePCBfile(int inSel)
         {
             this.saveFileDialog1.FileName = (gAcsesFile[inSel] != "") ? Path.ChangeExtension(gAcsesFile[inSel], ".csv") : "";
             if (this.saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 gAcsesFile[inSel] = this.saveFileDialog1.FileName;
-                inMark.Image = Properties.Resources.check_ON;
+                checkMarks[inSel].Image = Properties.Resources.check_ON;
                 this.button5.Enabled = true;
                 this.button5.Focus();
             }
@@ -70,11 +70,10 @@ namespace makePCB
 
         private void button5_Click(object sender, EventArgs e)
         {
-            PictureBox[] mark = { pictureBox1, pictureBox2, pictureBox3, pictureBox9 };
             ArrayList[] data = { gLineFile4, gHoleFile4, gOutlineFile4, gOriginFile4 };
             for (int i = 0; i < 4; i++)
             {
-                if (mark[i].Image != null)
+                if (checkMarks[i].Image != null)
                     putCSVfile(gAcsesFile[i], data[i]);
             }
         }

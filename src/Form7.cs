@@ -15,11 +15,8 @@ namespace makePCB
         private const int kXpos = 0;
         private const int kYpos = 1;
         private const int kZpos = 2;
+        // keyBaind: back, right, front, left, up, down, mark.
         private const int kBackKey = 0;
-        private const int kRightKey = 1;
-        private const int kFrontKey = 2;
-        private const int kLeftKey = 3;
-        private const int kUpKey = 4;
         private const int kDownKey = 5;
         private const int kMarkKey = 6;
         // Jog steps of the step control, in 0.025 mm units: 0.025, 0.1, 1 and 10 mm.
