@@ -2431,7 +2431,7 @@ namespace makePCB
         private void Form1_MouseWheel(object sender, MouseEventArgs e)
         {
             Point pt = new Point();
-            pt.X = panel1.AutoScrollPosition.X;
+            pt.X = -panel1.AutoScrollPosition.X;
             // AutoScrollPosition reads as negative values but is set with positive ones, hence the
             // negation. One wheel notch (Delta 120) scrolls 8 pixels.
             pt.Y = (-panel1.AutoScrollPosition.Y) - (e.Delta * 8 / 120);

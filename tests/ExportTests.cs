@@ -55,17 +55,23 @@ namespace makePCB.Tests
             Ui.Click(form, "exportStripMenuItem_Click");
         }
 
-        /// <summary>Waits for the end notice (Form9), answers OK and returns its button kind.</summary>
-        static int EndNotice(int seconds = 60)
+        /// <summary>Waits for Form9, presses the button named and returns its button kind.</summary>
+        static int Answer(string button, int seconds = 60)
         {
             int kind = -1;
             Ui.When<Form9>(f9 =>
             {
                 kind = Ui.Get<int>(f9, "button");
-                Ui.Get<Button>(f9, "button1").PerformClick();
+                Ui.Get<Button>(f9, button).PerformClick();
             });
             Mill.RunUntil(() => kind >= 0, seconds);
             return kind;
+        }
+
+        /// <summary>Waits for the end notice (Form9), answers OK and returns its button kind.</summary>
+        static int EndNotice(int seconds = 60)
+        {
+            return Answer("button1", seconds);
         }
 
         static void Esc(Form1 form)
@@ -154,6 +160,26 @@ namespace makePCB.Tests
                     .Select(m => int.Parse(m.Groups[1].Value)).Where(z => z > 0 && z < 400).ToList();
                 Assert.Equal(depths, below.Distinct());
                 Assert.All(depths, d => Assert.Equal(5, below.Count(z => z == d)));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void HoleVisitStopsAtEachHoleUntilTheAnswerEndsTheRun()
+        {
+            using (var mill = new Mill())
+            {
+                // A third hole, at 1,3 mm, after the two of kHole.
+                var form = Open(null, kHole + "0.5,3,1.5,3\n1,2.5,1,3.5\n", null, kOrigin);
+                Mill.Connect(form, mill.Port);
+                Export(form, 3, 0, true);
+                Assert.Equal(1, Answer("button2", 120));   // Next
+                Assert.Equal(1, Answer("button1"));        // OK ends the run
+                Assert.Equal(0, EndNotice());
+                // Pen origin 100,100 at Z 400: holes 2,1 and 5,3 mm at the pen's Z, Z 0 between
+                // them; the hole at 1,3 mm (140,220) is never visited.
+                Assert.EndsWith(";!MC0;V15.0;^PA;Z0,0,2420;V15;Z180,140,0;V15;Z180,140,400;V15;Z180,140,0;"
+                    + "V15;Z300,220,0;V15;Z300,220,400;V15;Z300,220,0;!MC0;V15;Z0,4100,0;", mill.Received());
                 form.Close();
             }
         }

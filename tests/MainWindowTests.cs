@@ -139,10 +139,11 @@ namespace makePCB.Tests
         {
             var form = StartWithDrawing();
             var panel = Ui.Get<Panel>(form, "panel1");
+            panel.AutoScrollPosition = new Point(40, 0);
             Ui.Call(form, "Form1_MouseWheel", form, new MouseEventArgs(MouseButtons.None, 0, 0, 0, -240));
-            Assert.Equal(-16, panel.AutoScrollPosition.Y);
+            Assert.Equal(new Point(-40, -16), panel.AutoScrollPosition);
             Ui.Call(form, "Form1_MouseWheel", form, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
-            Assert.Equal(-8, panel.AutoScrollPosition.Y);
+            Assert.Equal(new Point(-40, -8), panel.AutoScrollPosition);
             form.Close();
         }
     }
