@@ -616,7 +616,7 @@ namespace makePCB
                             // last) stays: a CSV layer has no markers and may end on the frame.
                             if ((int)refJob[i] == kMinInt && refJob.Count - i > 2)
                             {
-                                refJob.RemoveRange(i, 4);
+                                refJob.RemoveRange(i, Math.Min(4, refJob.Count - i - 2));
                             }
                             refData.RemoveRange(j, 4);
                             // Both indexes step back because RemoveRange moved the next segment
@@ -679,6 +679,7 @@ namespace makePCB
                     if ((x2 == (int)inA[i]) && (y2 == (int)inA[i + 1]))
                     {
                         inA.RemoveRange(i, 4);
+                        i -= 4;
                     }
                 }
             }
@@ -1083,6 +1084,7 @@ namespace makePCB
                 myForm.outputed = gOutPut;
 
                 result = myForm.ShowDialog();
+                myForm.Dispose();
 
                 if (result == DialogResult.OK)
                 {
@@ -1475,6 +1477,7 @@ namespace makePCB
                 inG.gEP.Graphics.DrawLine(orgPen, 1, inHight - 1, 15, inHight - 1);        //始点,終点
                 inG.gEP.Graphics.DrawLine(orgPen, 1, inHight - 1, 1, inHight - 1 - 15);    //始点,終点
             }
+            orgPen.Dispose();
         }
 
         /// <summary>
@@ -1863,12 +1866,12 @@ namespace makePCB
                     serialPort1.Handshake = inSerial.gHandsheke;
                     serialPort1.PortName = inSerial.gComName;
                     serialPort1.Open();
+                    serialPort1.DiscardOutBuffer();
                     // On opening, the command kHomeMoff is written and the tracked position is set
                     // to 0,0,0 to match. The movement-time sums assume this start.
                     serialPort1.Write(kHomeMoff);
                     gPos[kXpos] = gPos[kYpos] = 0;
                     gPos[kZpos] = 0;
-                    serialPort1.DiscardOutBuffer();
                     serialPort1.DtrEnable = true;
                 }
                 return null;
@@ -1950,6 +1953,9 @@ namespace makePCB
                 }
                 else
                 {
+                    // A command that could not be sent is still in gMsend: it goes out before the
+                    // next move is made.
+                    if (gMsend == "")
                     switch (gExpDsp & 0x0F)
                     {
                         case kEhole:
@@ -1983,11 +1989,9 @@ namespace makePCB
                     }
                     else
                     {
-                        // Sending failed. The command is dropped and the status is negated, so
-                        // moveMODELA repeats that step after 10 ms instead of moving on.
+                        // Sending failed. The command stays in gMsend and is sent again after
+                        // 10 ms, before moveMODELA moves on.
                         timer1.Interval = 10;
-                        gMsend = "";
-                        gPos[kStatus] = gPos[kStatus] * -1;
                     }
                 }
                 pictureBox1.Invalidate();
@@ -2050,8 +2054,8 @@ namespace makePCB
             }
             else if (gExpCou < inArray.Count)     //line
             {
-                // A negative status means the last command was not sent (see timer1_Tick). Turning
-                // the sign back without moving makes the same step run again on the next tick.
+                // A negative status is turned back without moving, so the same step runs on the
+                // next tick.
                 if (gPos[kStatus] >= 0)
                 {
                     ret += setMODELApos(inArray);

@@ -146,10 +146,8 @@ namespace makePCB
                 {
                     getCVSfile(this.openFileDialog1.FileName, ref gLineFile4);
                 }
+                refineVector(ref gLineFile4);
             }
-            // refineVector also runs when the dialog is cancelled, so it acts on the list that is
-            // already loaded.
-            refineVector(ref gLineFile4);
 
             selLump(this.gAcsesFile);
         }
@@ -172,8 +170,8 @@ namespace makePCB
                 {
                     getCVSfile(this.openFileDialog1.FileName, ref gHoleFile4);
                 }
+                refineVector(ref gHoleFile4);
             }
-            refineVector(ref gHoleFile4);
 
             selLump(this.gAcsesFile);
         }
@@ -196,8 +194,8 @@ namespace makePCB
                 {
                     getCVSfile(this.openFileDialog1.FileName, ref gOutlineFile4);
                 }
+                refineVector(ref gOutlineFile4);
             }
-            refineVector(ref gOutlineFile4);
 
             selLump(this.gAcsesFile);
         }
@@ -253,7 +251,7 @@ namespace makePCB
         #region getDXFfile()
         private void getDXFfile(string inFileName, ref ArrayList refFile)
         {
-            StreamReader customerData;
+            StreamReader customerData = null;
             ArrayList xPos = new ArrayList();
             ArrayList yPos = new ArrayList();
             int StartFLG, temp;
@@ -396,9 +394,9 @@ namespace makePCB
                         case 0x00010002:
                             if (temp == 70)
                             {
-                                // Any nonzero polyline flag makes the polyline closed (yosoR 2,
-                                // kCLOSELINE), so setXYpos adds the closing segment.
-                                if (Convert.ToInt16(dDATA) != 0) yosoR = 2;
+                                // Flag bit 1 makes the polyline closed (yosoR 2, kCLOSELINE), so
+                                // setXYpos adds the closing segment.
+                                if ((Convert.ToInt16(dDATA) & 1) != 0) yosoR = 2;
                             }
                             break;
                         case 0x0001001A:
@@ -559,6 +557,10 @@ namespace makePCB
             {
                 System.Windows.Forms.MessageBox.Show(err.Message, "Error");
             }
+            finally
+            {
+                if (customerData != null) customerData.Close();
+            }
         }
         #endregion
 
@@ -598,6 +600,8 @@ namespace makePCB
                     }
                     j += 2;
                 }
+                // Every bend of this pass was checked and none was over kBase.
+                if (j + 2 >= inX.Count) break;
                 n++;
             }
             setSepareter(ref inX, ref inY);
@@ -849,14 +853,15 @@ namespace makePCB
                             if (tx2 == (double)inA[s - 1] && ty2 == (double)inA[s])
                             {
                                 inA.RemoveRange(s - 3, 4);
-                                // Steps s back to the last value of the previous record; if that
-                                // record is a marker, it is removed too, so an empty shape leaves
-                                // no marker behind.
+                                // Steps s back to the last value of the previous record. If the
+                                // segment was its shape's only one (a marker or the list's start
+                                // before it, a marker after it), the marker after it is removed
+                                // too, so an empty shape leaves no marker behind.
                                 s -= 4;
 
-                                if ((double)inA[s] == Int32.MinValue)
+                                if ((s < 0 || (double)inA[s] == Int32.MinValue) && s + 1 < inA.Count && (double)inA[s + 1] == Int32.MinValue)
                                 {
-                                    inA.RemoveRange(s - 3, 4);
+                                    inA.RemoveRange(s + 1, 4);
                                 }
                             }
                             else
@@ -910,9 +915,10 @@ namespace makePCB
         #region getCVSfile()
         private void getCVSfile(string inFileName, ref ArrayList refFile)
         {
+            StreamReader customerData = null;
             try
             {
-                StreamReader customerData = new StreamReader(inFileName, System.Text.Encoding.Default);
+                customerData = new StreamReader(inFileName, System.Text.Encoding.Default);
                 string line = customerData.ReadLine();
 
                 while (line != null)
@@ -937,6 +943,10 @@ namespace makePCB
             catch (Exception err)
             {
                 System.Windows.Forms.MessageBox.Show(err.Message, "Error");
+            }
+            finally
+            {
+                if (customerData != null) customerData.Close();
             }
         }
         #endregion

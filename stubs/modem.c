@@ -3,12 +3,15 @@
  * library that wraps ioctl. Where the real call fails with ENOTTY, as it does on the
  * pseudo-terminal that mill.sh makes, TIOCMGET answers DSR, CTS and CD set, and
  * TIOCMSET/TIOCMBIS/TIOCMBIC are accepted, so Mono's SerialPort can open and use the pty.
+ * DSR is cleared while the file named by MODEM_NODSR exists, as when the machine is busy.
  * Build: gcc -shared -fPIC -o modem.so modem.c -ldl
  */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
 #include <stdarg.h>
+#include <stdlib.h>
+#include <unistd.h>
 #include <sys/ioctl.h>
 
 int ioctl(int fd, unsigned long request, ...)
@@ -26,9 +29,11 @@ int ioctl(int fd, unsigned long request, ...)
     ret = real_ioctl(fd, request, arg);
     if (ret == -1 && errno == ENOTTY) {
         switch (request) {
-        case TIOCMGET:
-            *(int *)arg = TIOCM_DSR | TIOCM_CTS | TIOCM_CD;
+        case TIOCMGET: {
+            const char *busy = getenv("MODEM_NODSR");
+            *(int *)arg = TIOCM_CTS | TIOCM_CD | (busy && access(busy, F_OK) == 0 ? 0 : TIOCM_DSR);
             return 0;
+        }
         case TIOCMSET:
         case TIOCMBIS:
         case TIOCMBIC:

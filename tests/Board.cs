@@ -33,7 +33,7 @@ namespace makePCB.Tests
             return dir;
         }
 
-        static string Poly(int closed, params string[] points)
+        public static string Poly(int closed, params string[] points)
         {
             string s = "0\nPOLYLINE\n8\n0\n66\n1\n70\n" + closed + "\n10\n0\n20\n0\n30\n0\n";
             foreach (var p in points)
@@ -44,7 +44,7 @@ namespace makePCB.Tests
             return s + "0\nSEQEND\n";
         }
 
-        static string Dxf(params string[] entities)
+        public static string Dxf(params string[] entities)
         {
             return "0\nSECTION\n2\nENTITIES\n" + string.Concat(entities) + "0\nENDSEC\n0\nEOF\n";
         }

@@ -44,7 +44,6 @@ namespace makePCB.Tests
                 Mill.RunUntil(() => !timer.Enabled);
 
                 Assert.Equal(new[] { 1001, 1000, 401 }, new[] { Ui.Get<int[]>(form, "gPenPos")[5], Ui.Get<int[]>(form, "gPenPos")[6], Ui.Get<int[]>(form, "gPenPos")[7] });
-                // (What setSerial writes on opening may be discarded by its DiscardOutBuffer.)
                 Assert.EndsWith("V15;Z0,0,0;!MC0;V15;Z0,0,0;V15;Z1001,1000,400;V15;Z1001,1000,401;V15;Z1001,1000,0;!MC0;V15;Z0,4100,0;",
                              mill.Received());
                 Assert.True(Ui.Get<ToolStripMenuItem>(form, "exportStripMenuItem").Enabled);

@@ -115,11 +115,12 @@ namespace makePCB.Tests
             form.Close();
         }
 
-        static Form1 RunOnMachine(Mill mill, string drawing, int run)
+        static Form1 RunOnMachine(Mill mill, string drawing, int run, Action<Form1> during = null)
         {
             var form = run == 0 ? Open(drawing, null, null, kOrigin) : Open(null, null, drawing, kOrigin);
             Mill.Connect(form, mill.Port);
             Export(form, run, 0, true);
+            during?.Invoke(form);
             Assert.Equal(0, EndNotice(120));
             return form;
         }
@@ -129,7 +130,13 @@ namespace makePCB.Tests
         {
             using (var mill = new Mill())
             {
-                var form = RunOnMachine(mill, kLine, 0);
+                // The machine is busy (DSR down) for a second once the first segment is cut: the
+                // lift that comes next waits and is sent, and no move is lost.
+                var form = RunOnMachine(mill, kLine, 0, f =>
+                {
+                    Mill.RunUntil(() => Ui.Get<int>(f, "gExpCou") == 4);
+                    mill.Busy(1000);
+                });
                 // Pen origin 100,100 at Z 400: lift 2 mm (480), line depth 0.1 mm (396).
                 Assert.EndsWith("!MC1;V15;Z140,140,0;V15;Z140,140,400;V2;Z140,140,396;V4;Z220,140,396;"
                     + "V15;Z220,140,480;V15;Z180,180,480;V15;Z180,180,400;V2;Z180,180,396;V4;Z180,220,396;"

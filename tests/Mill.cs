@@ -16,6 +16,7 @@ namespace makePCB.Tests
         readonly Process socat;
         public readonly string Port;
         readonly string log;
+        readonly string busy;
 
         public Mill()
         {
@@ -25,6 +26,8 @@ namespace makePCB.Tests
             Directory.CreateDirectory(dir);
             Port = Path.Combine(dir, "ttyMILL");
             log = Path.Combine(dir, "mill.log");
+            busy = Path.Combine(dir, "busy");
+            Environment.SetEnvironmentVariable("MODEM_NODSR", busy);
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "mill.sh"))) root = Path.GetDirectoryName(root);
             socat = Process.Start(new ProcessStartInfo("/bin/sh", Path.Combine(root, "stubs", "mill.sh") + " " + Port + " " + log) { UseShellExecute = false });
@@ -35,6 +38,15 @@ namespace makePCB.Tests
         {
             Thread.Sleep(300);
             return File.Exists(log) ? File.ReadAllText(log) : "";
+        }
+
+        /// <summary>The machine holds DSR down for a while, as a busy machine does (modem.so).</summary>
+        public void Busy(int milliseconds)
+        {
+            File.WriteAllText(busy, "");
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            RunUntil(() => DateTime.Now > end);
+            File.Delete(busy);
         }
 
         /// <summary>Points Form1 at a port (its private gSerial.gComName).</summary>

@@ -62,8 +62,9 @@ namespace makePCB.Tests
             Call(o, handler, o, EventArgs.Empty);
         }
 
-        /// <summary>Once a form that fits shows, runs act on it (once).</summary>
-        public static void When(Func<Form, bool> fits, Action<Form> act)
+        /// <summary>Once a form that fits shows, runs act on it (once). Disposing the timer
+        /// returned stops the watch.</summary>
+        public static Timer When(Func<Form, bool> fits, Action<Form> act)
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -75,6 +76,7 @@ namespace makePCB.Tests
                 act(form);
             };
             timer.Start();
+            return timer;
         }
 
         public static void When<T>(Action<T> act) where T : Form
@@ -83,9 +85,9 @@ namespace makePCB.Tests
         }
 
         /// <summary>Answers the next message box with OK and hands its text to seen.</summary>
-        public static void WhenMessage(Action<string> seen)
+        public static Timer WhenMessage(Action<string> seen)
         {
-            When(f => f.GetType().Name == "MessageBoxForm", f =>
+            return When(f => f.GetType().Name == "MessageBoxForm", f =>
             {
                 seen(Get<string>(f, "msgbox_text"));
                 f.Close();
