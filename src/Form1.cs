@@ -2054,14 +2054,7 @@ namespace makePCB
             }
             else if (gExpCou < inArray.Count)     //line
             {
-                // A negative status is turned back without moving, so the same step runs on the
-                // next tick.
-                if (gPos[kStatus] >= 0)
-                {
-                    ret += setMODELApos(inArray);
-                }
-                else
-                    gPos[kStatus] = gPos[kStatus] * -1;
+                ret += setMODELApos(inArray);
             }
             else
             {
